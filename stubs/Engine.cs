@@ -40,12 +40,15 @@ namespace UnityEngine
             destroying.Clear();
         }
 
-        static void Call(MonoBehaviour script, string method)
+        /// <summary>
+        /// Calls a script's method by name, public or not, if it has one.
+        /// </summary>
+        internal static void Call(MonoBehaviour script, string method, params object[] args)
         {
             try
             {
                 script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                    ?.Invoke(script, null);
+                    ?.Invoke(script, args);
             }
             catch (TargetInvocationException e)
             {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -95,8 +94,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value)
         {
             foreach (var script in components.OfType<MonoBehaviour>().ToArray())
-                script.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                    ?.Invoke(script, new[] { value });
+                Engine.Call(script, methodName, value);
         }
     }
 
