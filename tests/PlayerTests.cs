@@ -120,6 +120,7 @@ namespace Tests
             foreach (var (health, playerShot, enemyShot) in new[]
             {
                 (2f, "PlayerProjectileMinus(Clone)", "EnemyProjectileMinus(Clone)"),
+                (3f, "PlayerProjectile(Clone)", "EnemyProjectile(Clone)"),
                 (4f, "PlayerProjectile(Clone)", "EnemyProjectile(Clone)"),
                 (5f, "PlayerProjectilePlus(Clone)", "EnemyProjectilePlus(Clone)"),
             })

@@ -35,13 +35,12 @@ namespace Enemy
         void Update()
         {
 
-            // Health 1–2 uses weak shots, 4 uses normal shots and above 4 uses strong shots;
-            // exactly 3 keeps the last chosen factory.
+            // Health 1–2 uses weak shots, 3–4 uses normal shots and above 4 uses strong shots.
             if (gameObject.GetComponent<Enemy>().health > 0 && gameObject.GetComponent<Enemy>().health < 3)
             {
                 BulletFactory = uFactory.FactoryType("enemyshotminus");
             }
-            if (gameObject.GetComponent<Enemy>().health > 3 && gameObject.GetComponent<Enemy>().health <= 4)
+            if (gameObject.GetComponent<Enemy>().health >= 3 && gameObject.GetComponent<Enemy>().health <= 4)
             {
                 BulletFactory = uFactory.FactoryType("enemyshot");
             }

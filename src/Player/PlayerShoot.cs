@@ -32,16 +32,15 @@ namespace Player
         {
 
            
-            // The shot type follows health: above 0 and below 3 gives minus, above 3 up to 4 gives
-            // normal, and above 4 gives plus. Exactly 3, or 0 and below, keeps the previous
-            // factory.
+            // The shot type follows health: above 0 and below 3 gives minus, 3 up to 4 gives
+            // normal, and above 4 gives plus. 0 and below keeps the previous factory.
             if (gameObject.GetComponent<Player>().health > 0 && gameObject.GetComponent<Player>().health < 3)
             {
                 BulletFactory = uFactory.FactoryType("playershotminus");
                 
             }
 
-            if (gameObject.GetComponent<Player>().health > 3 && gameObject.GetComponent<Player>().health <= 4)
+            if (gameObject.GetComponent<Player>().health >= 3 && gameObject.GetComponent<Player>().health <= 4)
             {
                 BulletFactory = uFactory.FactoryType("playershot");
                 
