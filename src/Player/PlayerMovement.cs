@@ -63,7 +63,7 @@ namespace Player
             EPos.y = Minspace + (yPos * (Maxspace - Minspace) / Maxscreen);
 
             // Outside this pixel range the ship holds still and the animator keeps its last flags.
-            if (yPos <= 1080 && yPos >= 0)
+            if (yPos <= Maxscreen && yPos >= 0)
             {
                 // Both flags are cleared here, and the checks below set one again whenever the two
                 // y values differ.
